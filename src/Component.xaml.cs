@@ -12,6 +12,7 @@ namespace WpfApp1
         public Component()
         {
             InitializeComponent();
+            DataContext = Program.ReadJSONFile();
         }
 
         public void Btn_EnterEvent(object sender, RoutedEventArgs e)

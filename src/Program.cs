@@ -93,6 +93,7 @@ namespace WpfApp1
         private static void OnJsonFileChanged(object sender, FileSystemEventArgs e)
         {
             FileLocked = false;
+            CheckPorts(ReadJSONFile());
         }
 
         private static void OnJsonFileDeleted(object sender, FileSystemEventArgs e)

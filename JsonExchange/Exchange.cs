@@ -28,5 +28,10 @@ namespace JsonExchange
         {
             return JsonSerializer.Deserialize<commandBucket>(File.ReadAllText(path));
         }
+
+        public static void WriteCommandToJSON(string path, commandBucket bucket)
+        {
+            File.WriteAllText(path, JsonSerializer.Serialize(bucket));
+        }
     }
 }

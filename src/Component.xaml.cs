@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
+using JsonExchange;
 
 namespace WpfApp1
 {
@@ -17,7 +18,11 @@ namespace WpfApp1
 
         public void Btn_EnterEvent(object sender, RoutedEventArgs e)
         {
-            
+            if (SimpleComboBox.SelectedItem is componentItem item)
+            {
+                Program.WriteJSONFile(new commandBucket { port = 1, Items = { item } });
+                Close();
+            }
         }
     }
 }

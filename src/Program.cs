@@ -109,6 +109,10 @@ namespace WpfApp1
         {
             return Exchange.ReadCommandFromJSON(@"C:\Users\user\Desktop\Repository\component-database\Working_JSON_Folder\command.json");
         }
+        public static void WriteJSONFile(commandBucket bucket)
+        {
+            Exchange.WriteCommandToJSON(@"C:\Users\user\Desktop\Repository\component-database\Working_JSON_Folder\response.json", bucket);
+        }
         /// <summary>
         /// Port 1 opens a new Component window each call; other values do nothing.
         /// </summary>

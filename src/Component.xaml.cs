@@ -1,11 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Markup;
 using JsonExchange;
 
 namespace WpfApp1
 {
-    public partial class Component : Window, IComponentConnector
+    public partial class Component : Window
     {
         /// <summary>
         /// Window with an editable ComboBox whose typed text searches items by Name.

@@ -1,12 +1,11 @@
 using System;
 using System.Windows;
-using System.Windows.Markup;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 
 namespace WpfApp1
 {
-    public partial class MainWindow : Window, IComponentConnector
+    public partial class MainWindow : Window
     {
         /// <summary>
         /// Splash window: after six seconds it fades out, launches the separate executable and
